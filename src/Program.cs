@@ -48,7 +48,7 @@ namespace SichtschutzVersion2
                 Application_Kontrolle.ReleaseMutex();
                 Application_Kontrolle.Close();
                 System.Diagnostics.Process sichtschutz = new System.Diagnostics.Process();
-                sichtschutz.StartInfo.FileName = Application.StartupPath + "\\Sichtschutz.exe";
+                sichtschutz.StartInfo.FileName = Application.StartupPath + "/Sichtschutz.exe";
                 sichtschutz.Start();
             }
         }
