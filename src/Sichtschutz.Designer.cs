@@ -69,7 +69,7 @@ namespace SichtschutzVersion2 {
 			this.TopMost = true;
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Deactivate += new System.EventHandler(this.Sichtschutz_Deactivate);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Sichtschutz_FormClosed);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sichtschutz_FormClosing);
 			this.Load += new System.EventHandler(this.Sichtschutz_Load);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Sichtschutz_KeyDown);
 			this.Leave += new System.EventHandler(this.Sichtschutz_Leave);

@@ -509,8 +509,9 @@ namespace SichtschutzVersion2 {
 
 		/// <summary>
 		/// Closing always restores sound when muting is enabled, and locks when locking is enabled.
+		/// FormClosing, since Mono raises FormClosed on no form that Application.Exit closes.
 		/// </summary>
-		private void Sichtschutz_FormClosed(object sender, FormClosedEventArgs e) {
+		private void Sichtschutz_FormClosing(object sender, FormClosingEventArgs e) {
 			if (tonaus) {
 				//Mute deaktivieren
 				AudioMixerHelper.Unmute_everything();
