@@ -46,6 +46,8 @@ namespace gma.System.Windows {
 			if (display == IntPtr.Zero) {
 				return;
 			}
+			// Keys already held at the start are not reported as new presses.
+			XQueryKeymap(display, tasten);
 			Timer abfrage = new Timer();
 			abfrage.Interval = 10;
 			abfrage.Tick += abfrage_Tick;
