@@ -57,6 +57,8 @@ namespace SichtschutzVersion2 {
 			Screen bildschirm2 = Screen.AllScreens[1];
 
 			//Monitoransteuerung -> weiße Fenster beim Start rechts verschieben
+			// Manual keeps the Location set here, where Mono would otherwise center the window.
+			StartPosition = FormStartPosition.Manual;
 			Location = bildschirm1.Bounds.Location;
 
 			if (globale_variablen.monitore == 2) {
@@ -216,7 +218,6 @@ namespace SichtschutzVersion2 {
 		/// </summary>
 		private void Sichtschutz_Load(object sender, EventArgs e) {
 			if (Screen.AllScreens.Length == 2) {
-				monitorsteuerung();
 				if (Location == Screen.AllScreens[1].Bounds.Location) {
 					return;
 				}
