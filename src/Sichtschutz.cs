@@ -214,7 +214,8 @@ namespace SichtschutzVersion2 {
 
 		/// <summary>
 		/// The global hooks go only on the window that is not on the second screen, so each key is
-		/// handled once. The window starts hidden until the hotkey is pressed.
+		/// handled once. The window starts hidden until the hotkey is pressed: it hides after the Show
+		/// that raised Load, which would make it visible again after a Visible = false here.
 		/// </summary>
 		private void Sichtschutz_Load(object sender, EventArgs e) {
 			if (Screen.AllScreens.Length == 2) {
@@ -231,7 +232,7 @@ namespace SichtschutzVersion2 {
 				actHook.KeyPress += MyKeyPress;
 				actHook.KeyUp += MyKeyUp;
 
-				Visible = false;
+				BeginInvoke(new MethodInvoker(Hide));
 				return;
 			}
 
@@ -244,7 +245,7 @@ namespace SichtschutzVersion2 {
 			actHook2.KeyPress += MyKeyPress;
 			actHook2.KeyUp += MyKeyUp;
 
-			Visible = false;
+			BeginInvoke(new MethodInvoker(Hide));
 		}
 
 		public void MyKeyDown(object sender, KeyEventArgs e) {
