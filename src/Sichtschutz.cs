@@ -101,6 +101,8 @@ namespace SichtschutzVersion2 {
 			}
 
 			Visible = true;
+			// Mono forgets the maximized state while a window is hidden, so the cover asks for it again.
+			WindowState = FormWindowState.Maximized;
 			Focus();
 
 			//Bei 2 Monitoren Cover auch auf dem 2. anzeigen, der "weißen" Monitor Fensterkopie
@@ -111,6 +113,7 @@ namespace SichtschutzVersion2 {
 				}
 				allready_kopiert = true;
 				fensterkopie.Show();
+				fensterkopie.WindowState = FormWindowState.Maximized;
 			}
 		}
 
