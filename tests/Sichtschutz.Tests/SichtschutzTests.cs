@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -77,7 +78,7 @@ namespace SichtschutzVersion2.Tests {
 					Hilfe.Rufe(sichtschutz, "Sichtschutz_KeyDown", null, new KeyEventArgs(Keys.Tab));
 					Assert.Equal(new[] { "Screenshot speichern?", "Sichtschutz ausschalten" }, bediener.Gesehen);
 				}
-				Assert.Equal(new[] { "screenshot.bmp", "Color [Black]", "0" }, new[] { Hilfe.KonfigZeilen()[0], Hilfe.KonfigZeilen()[1], Hilfe.KonfigZeilen()[2] });
+				Assert.Equal(new[] { "screenshot.bmp", "Color [Black]", "0" }, Hilfe.KonfigZeilen().Take(3));
 				Assert.True(File.Exists("screenshot.bmp"));
 				using (Bediener bediener = new Bediener(Bediener.Antwort(DialogResult.Yes))) {
 					Hilfe.Rufe(sichtschutz, "Sichtschutz_KeyDown", null, new KeyEventArgs(Keys.Tab));
