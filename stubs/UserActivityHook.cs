@@ -1,13 +1,15 @@
 // Stand-in for gma.System.Windows.UserActivityHook, the global keyboard and mouse hook that is
 // built on Windows' low-level hooks. On X11 there are no such hooks, so this polls the X server
 // instead: the keymap (XQueryKeymap) and the pointer (XQueryPointer), every 10 ms on a Windows
-// Forms timer, so the events arrive on the UI thread as the real hook's do.
+// Forms timer, so the events arrive on the UI thread as the real hook's do. As a message filter it
+// also polls when a key message for this program arrives, so that, as with the real hook, a key
+// is reported before the program's own window gets it.
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace gma.System.Windows {
-	public class UserActivityHook {
+	public class UserActivityHook : IMessageFilter {
 		public event MouseEventHandler OnMouseActivity;
 		public event KeyEventHandler KeyDown;
 		public event KeyPressEventHandler KeyPress;
@@ -52,6 +54,17 @@ namespace gma.System.Windows {
 			abfrage.Interval = 10;
 			abfrage.Tick += abfrage_Tick;
 			abfrage.Start();
+			Application.AddMessageFilter(this);
+		}
+
+		/// <summary>
+		/// On WM_KEYDOWN and WM_KEYUP it polls at once, then lets the message go on.
+		/// </summary>
+		public bool PreFilterMessage(ref Message m) {
+			if (m.Msg == 0x100 || m.Msg == 0x101) {
+				abfrage_Tick(this, EventArgs.Empty);
+			}
+			return false;
 		}
 
 		private void abfrage_Tick(object sender, EventArgs e) {
