@@ -399,7 +399,12 @@ namespace SichtschutzVersion2
                 pb_vorschau.BackColor = Color.Black;
             }
 
-            gif_zentriert(pb_vorschau.BackgroundImage);
+            // The preview has no background image when the saved picture is missing or a GIF
+            // was moved into Image.
+            if (pb_vorschau.BackgroundImage != null)
+            {
+                gif_zentriert(pb_vorschau.BackgroundImage);
+            }
 
             //prüfen ob alles vorhanden ist
             konfiguration_vollständig();

@@ -36,6 +36,11 @@ namespace SichtschutzVersion2.Tests {
 				Assert.Equal("LEERTASTE", Hilfe.Feld<string>(sichtschutz, "FStopp"));
 				Assert.True(Hilfe.Feld<bool>(sichtschutz, "logout"));
 				Assert.False(Hilfe.Feld<bool>(sichtschutz, "tonaus"));
+
+				// A saved picture that is gone, with a layout other than stretched: the rest still loads.
+				Hilfe.Konfig(Path.Combine(Hilfe.Ordner, "fehlt.png"), "Color [Black]", "2", "F12", "F11", "False", "False", "True", Path.Combine("sprachdateien", "English.lng"));
+				konfiguration = new Konfiguration();
+				Assert.Equal("Start cover", Hilfe.Feld<Button>(konfiguration, "btn_start").Text);
 			});
 		}
 
