@@ -297,8 +297,9 @@ namespace SichtschutzVersion2 {
 		}
 
 		public void MyKeyUp(object sender, KeyEventArgs e) {
-			// Key value 44 is Keys.PrintScreen. The capture is taken from the clipboard.
-			if (Convert.ToInt32(e.KeyValue) == 44) {
+			// Key value 44 is Keys.PrintScreen. The capture is taken from the clipboard; without one
+			// the cover stays.
+			if (Convert.ToInt32(e.KeyValue) == 44 && Clipboard.ContainsImage()) {
 				//Screenshot
 				pb_sichschutz.BackgroundImage = null;
 				pb_sichschutz.Image = null;

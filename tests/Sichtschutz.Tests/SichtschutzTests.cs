@@ -89,6 +89,19 @@ namespace SichtschutzVersion2.Tests {
 		}
 
 		[Fact]
+		public void Print_ohne_Bild_in_der_Zwischenablage_laesst_Vorschau_und_Sichtschutz_wie_sie_sind() {
+			Hilfe.Lauf(() => {
+				Hilfe.Konfig("F12", "F11", false, false);
+				Konfiguration konfiguration = new Konfiguration();
+				konfiguration.MyKeyUp(null, new KeyEventArgs(Keys.PrintScreen));
+				Assert.Equal(Path.Combine(Hilfe.Ordner, "bild.png"), Hilfe.Feld<Label>(konfiguration, "lbl_bild_pfad").Text);
+				Sichtschutz sichtschutz = Hilfe.Sichtschutz();
+				sichtschutz.MyKeyUp(null, new KeyEventArgs(Keys.PrintScreen));
+				Assert.NotNull(Hilfe.Feld<PictureBox>(sichtschutz, "pb_sichschutz").BackgroundImage);
+			});
+		}
+
+		[Fact]
 		public void Doppelklick_wechselt_zwischen_Warte_und_normalem_Mauszeiger() {
 			Hilfe.Lauf(() => {
 				Hilfe.Konfig("F12", "F11", false, false);
