@@ -307,11 +307,13 @@ namespace SichtschutzVersion2 {
 				globale_variablen.screenshot = Clipboard.GetImage();
 
 				if (Screen.AllScreens.Length == 2) {
-					// Showing and hiding once makes sure fensterkopie exists before it is used
-					// below. Unmute_everything then clears any mute left by the pair.
-					sichtbar();
-					unsichtbar();
-					AudioMixerHelper.Unmute_everything();
+					// fensterkopie is used below, so it is created here if the cover was never shown;
+					// its constructor shows it on the second screen, so it is hidden again.
+					if (!allready_kopiert) {
+						fensterkopie = new Sichtschutz();
+						fensterkopie.Hide();
+						allready_kopiert = true;
+					}
 
 					// Each monitor's bounds are cut out of the capture of all screens. Example:
 					// 1920x1080 at (0,0) and 1280x1024 at (1920,0) give crops (0,0,1920,1080) and
