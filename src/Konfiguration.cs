@@ -1009,18 +1009,18 @@ namespace SichtschutzVersion2
                 {
                     int s1h = Screen.AllScreens[0].Bounds.Height;
                     int s1b = Screen.AllScreens[0].Bounds.Width;
-                    int s1x = Screen.AllScreens[0].Bounds.X;
-                    int s1y = Screen.AllScreens[0].Bounds.Y;
+                    int s1x = Screen.AllScreens[0].Bounds.X - SystemInformation.VirtualScreen.X;
+                    int s1y = Screen.AllScreens[0].Bounds.Y - SystemInformation.VirtualScreen.Y;
 
                     int s2h = Screen.AllScreens[1].Bounds.Height;
                     int s2b = Screen.AllScreens[1].Bounds.Width;
-                    int s2x = Screen.AllScreens[1].Bounds.X;
-                    int s2y = Screen.AllScreens[1].Bounds.Y;
+                    int s2x = Screen.AllScreens[1].Bounds.X - SystemInformation.VirtualScreen.X;
+                    int s2y = Screen.AllScreens[1].Bounds.Y - SystemInformation.VirtualScreen.Y;
 
-                    // Screen bounds are used directly as pixel offsets into the clipboard image.
-                    // Example: two 1920x1080 screens side by side, with the second at X=1920, give
-                    // crops (0,0,1920,1080) and (1920,0,1920,1080). The rectangles only line up
-                    // when the desktop image starts at 0,0.
+                    // The clipboard image starts at the top left corner of the whole desktop, so
+                    // the screen bounds are taken relative to it. Example: two 1920x1080 screens
+                    // side by side, with the second at X=1920, give crops (0,0,1920,1080) and
+                    // (1920,0,1920,1080); with the second at X=-1920, (1920,0,...) and (0,0,...).
                     Bitmap screenshotCrop1 = cropImage(new Bitmap(globale_variablen.screenshot), new Rectangle(s1x, s1y, s1b, s1h));
                     Bitmap screenshotCrop2 = cropImage(new Bitmap(globale_variablen.screenshot), new Rectangle(s2x, s2y, s2b, s2h));
 

@@ -315,19 +315,19 @@ namespace SichtschutzVersion2 {
 						allready_kopiert = true;
 					}
 
-					// Each monitor's bounds are cut out of the capture of all screens. Example:
-					// 1920x1080 at (0,0) and 1280x1024 at (1920,0) give crops (0,0,1920,1080) and
-					// (1920,0,1280,1024).
+					// Each monitor's bounds, relative to the top left corner of the whole desktop,
+					// are cut out of the capture of all screens. Example: 1920x1080 at (0,0) and
+					// 1280x1024 at (1920,0) give crops (0,0,1920,1080) and (1920,0,1280,1024).
 					int h1 = Screen.AllScreens[0].Bounds.Height;
 					int w1 = Screen.AllScreens[0].Bounds.Width;
-					int x1 = Screen.AllScreens[0].Bounds.X;
-					int y1 = Screen.AllScreens[0].Bounds.Y;
+					int x1 = Screen.AllScreens[0].Bounds.X - SystemInformation.VirtualScreen.X;
+					int y1 = Screen.AllScreens[0].Bounds.Y - SystemInformation.VirtualScreen.Y;
 
 
 					int h2 = Screen.AllScreens[1].Bounds.Height;
 					int w2 = Screen.AllScreens[1].Bounds.Width;
-					int x2 = Screen.AllScreens[1].Bounds.X;
-					int y2 = Screen.AllScreens[1].Bounds.Y;
+					int x2 = Screen.AllScreens[1].Bounds.X - SystemInformation.VirtualScreen.X;
+					int y2 = Screen.AllScreens[1].Bounds.Y - SystemInformation.VirtualScreen.Y;
 
 					// https://stackoverflow.com/questions/9462978/cropping-an-image-in-c-sharp?answertab=votes#tab-top
 					Bitmap img1 = cropImage(new Bitmap(globale_variablen.screenshot), new Rectangle(x1, y1, w1, h1));
