@@ -480,8 +480,8 @@ namespace SichtschutzVersion2
             
                 globale_variablen.Hintergrundfarbe = lbl_farbe.Text;
                 globale_variablen.Bildausrichtung = cb_bild_ausrichtung.SelectedIndex.ToString();
-                globale_variablen.Sichtschutz_ausloesen = cb_sichschutz_starten.SelectedItem.ToString();
-                globale_variablen.Sichtschutz_aufheben = cb_sichschutz_aufheben.SelectedItem.ToString();
+                globale_variablen.Sichtschutz_ausloesen = Convert.ToString(cb_sichschutz_starten.SelectedItem);
+                globale_variablen.Sichtschutz_aufheben = Convert.ToString(cb_sichschutz_aufheben.SelectedItem);
                 globale_variablen.Autologoff = cb_auto_logoff.Checked.ToString();
                 globale_variablen.Sound_aus = cb_sound_aus.Checked.ToString();
                 globale_variablen.Warnung_Ja_Nein = keinemeldung.ToString();
