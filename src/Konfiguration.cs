@@ -788,6 +788,7 @@ namespace SichtschutzVersion2
           
 
             string appath = Application.StartupPath;
+            StreamReader configINI = null;
             try
             {
                 
@@ -797,7 +798,7 @@ namespace SichtschutzVersion2
                 // consumed, so inserting a line shifts every field after it. A missing file, a
                 // missing first line or a non-numeric layout line ends in the outer catch, and
                 // everything after that point is left unloaded.
-                StreamReader configINI = new StreamReader(appath + "/" + "config.ini");
+                configINI = new StreamReader(appath + "/" + "config.ini");
                 
                 //bild
                 string temp1_bild = configINI.ReadLine().ToString();
@@ -959,8 +960,10 @@ namespace SichtschutzVersion2
             }
             catch(Exception)
             {
-              
-
+                if (configINI != null)
+                {
+                    configINI.Close();
+                }
             }
             
             
