@@ -328,6 +328,8 @@ namespace SichtschutzVersion2
                     // 960*140/1920 = 70 px. Multiplying first keeps integer division from rounding
                     // the ratio down to 0.
                     pb_vorschau.BackgroundImage = img.GetThumbnailImage(img.Width * pb_vorschau.Width / BREITE, img.Height * pb_vorschau.Height / HOEHE, null, IntPtr.Zero);
+                    // The preview holds thumbnails only, so the file is let go.
+                    img.Dispose();
                     // Clears any screenshot taken earlier so that the chosen file becomes the
                     // cover.
                     globale_variablen.screenshot = null;
@@ -910,6 +912,7 @@ namespace SichtschutzVersion2
                         Image img = Image.FromFile(lbl_bild_pfad.Text);
 
                         pb_vorschau.BackgroundImage = img.GetThumbnailImage(img.Width * pb_vorschau.Width / BREITE, img.Height * pb_vorschau.Height / HOEHE, null, IntPtr.Zero);
+                        img.Dispose();
                     
                         bild.FileName = lbl_bild_pfad.Text;
                     }
