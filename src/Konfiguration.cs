@@ -719,19 +719,19 @@ namespace SichtschutzVersion2
             // Start is enabled only when all five are present: image path (file or "Screenshot"),
             // colour, layout, start key and stop key. This also unlocks the layout box once an
             // image exists.
-            int guw_weighper = 0;
+            int vorhandene_angaben = 0;
 
             if (lbl_bild_pfad.Text != "")
             {
                 cb_bild_ausrichtung.Enabled = true;
-                guw_weighper = guw_weighper + 1;
+                vorhandene_angaben = vorhandene_angaben + 1;
             }
-            if (lbl_farbe.Text != "") { guw_weighper = guw_weighper + 1; }
-            if (cb_bild_ausrichtung.SelectedIndex != -1) { guw_weighper = guw_weighper + 1; }
-            if (cb_sichschutz_starten.SelectedIndex != -1) { guw_weighper = guw_weighper + 1; }
-            if (cb_sichschutz_aufheben.SelectedIndex != -1) { guw_weighper = guw_weighper + 1; }
+            if (lbl_farbe.Text != "") { vorhandene_angaben = vorhandene_angaben + 1; }
+            if (cb_bild_ausrichtung.SelectedIndex != -1) { vorhandene_angaben = vorhandene_angaben + 1; }
+            if (cb_sichschutz_starten.SelectedIndex != -1) { vorhandene_angaben = vorhandene_angaben + 1; }
+            if (cb_sichschutz_aufheben.SelectedIndex != -1) { vorhandene_angaben = vorhandene_angaben + 1; }
 
-            if (guw_weighper == 5)
+            if (vorhandene_angaben == 5)
             {
                 btn_start.Enabled = true;
             }
@@ -749,18 +749,18 @@ namespace SichtschutzVersion2
         {
             // Same five checks as konfiguration_vollständig, and it also returns the result, for
             // the autostart path.
-            int guw_weighper = 0;
+            int vorhandene_angaben = 0;
             if (lbl_bild_pfad.Text != "")
             {
                 cb_bild_ausrichtung.Enabled = true;
-                guw_weighper = guw_weighper + 1;
+                vorhandene_angaben = vorhandene_angaben + 1;
             }
-            if (lbl_farbe.Text != "") { guw_weighper = guw_weighper + 1; }
-            if (cb_bild_ausrichtung.SelectedIndex != -1) { guw_weighper = guw_weighper + 1; }
-            if (cb_sichschutz_starten.SelectedIndex != -1) { guw_weighper = guw_weighper + 1; }
-            if (cb_sichschutz_aufheben.SelectedIndex != -1) { guw_weighper = guw_weighper + 1; }
+            if (lbl_farbe.Text != "") { vorhandene_angaben = vorhandene_angaben + 1; }
+            if (cb_bild_ausrichtung.SelectedIndex != -1) { vorhandene_angaben = vorhandene_angaben + 1; }
+            if (cb_sichschutz_starten.SelectedIndex != -1) { vorhandene_angaben = vorhandene_angaben + 1; }
+            if (cb_sichschutz_aufheben.SelectedIndex != -1) { vorhandene_angaben = vorhandene_angaben + 1; }
 
-            if (guw_weighper == 5)
+            if (vorhandene_angaben == 5)
             {
                 btn_start.Enabled = true;
                 return true;
