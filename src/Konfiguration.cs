@@ -1001,12 +1001,12 @@ namespace SichtschutzVersion2
         public void MyKeyUp(object sender, KeyEventArgs e)
         {
             //Screenshot übernehmen wenn gefordert
-            if (Convert.ToInt32(e.KeyValue) == 44 && Clipboard.ContainsImage())
+            if (e.KeyCode == Keys.PrintScreen && Clipboard.ContainsImage())
             {
                
-                // Runs on key-up of key value 44, Keys.PrintScreen, and reads whatever image the
-                // clipboard holds at that moment; without one nothing changes. The hook is global,
-                // so a Print press in any window replaces the cover here.
+                // Runs on key-up of Print and reads whatever image the clipboard holds at that
+                // moment; without one nothing changes. The hook is global, so a Print press in any
+                // window replaces the cover here.
                 pb_vorschau.BackgroundImage = null;
                 pb_vorschau.Image = null;
                 pb_vorschau.BackgroundImageLayout = ImageLayout.Stretch;

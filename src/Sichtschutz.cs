@@ -260,10 +260,10 @@ namespace SichtschutzVersion2 {
 			}
 
 			//Hidden Modus an ohne das die alten Sichtschutzbilder mitspielen
-			if (Convert.ToInt32(e.KeyValue) == convert.string2fbuttonint(FStart) && !stop) {
-				// Key value 32 is the space bar. For it the cover appears after one 10 ms tick of
-				// sekunde instead of directly here.
-				if (Convert.ToInt32(e.KeyValue) == 32) {
+			if (e.KeyValue == convert.string2fbuttonint(FStart) && !stop) {
+				// For the space bar the cover appears after one 10 ms tick of sekunde instead of
+				// directly here.
+				if (e.KeyCode == Keys.Space) {
 					//wenn als taste die Leertaste gewählt ist
 					sekunde.Start();
 				} else {
@@ -275,7 +275,7 @@ namespace SichtschutzVersion2 {
 			// with locking on. After it fires, stop is true. The next press then hides the cover
 			// through Sichtschutz_KeyDown, and the hook ignores it as a start key.
 			if (FStart != FStopp) {
-				if (Convert.ToInt32(e.KeyValue) == convert.string2fbuttonint(FStopp)) {
+				if (e.KeyValue == convert.string2fbuttonint(FStopp)) {
 					unsichtbar();
 				}
 			} else {
@@ -297,9 +297,8 @@ namespace SichtschutzVersion2 {
 		}
 
 		public void MyKeyUp(object sender, KeyEventArgs e) {
-			// Key value 44 is Keys.PrintScreen. The capture is taken from the clipboard; without one
-			// the cover stays.
-			if (Convert.ToInt32(e.KeyValue) == 44 && Clipboard.ContainsImage()) {
+			// The capture is taken from the clipboard; without one the cover stays.
+			if (e.KeyCode == Keys.PrintScreen && Clipboard.ContainsImage()) {
 				//Screenshot
 				pb_sichschutz.BackgroundImage = null;
 				pb_sichschutz.Image = null;
@@ -360,20 +359,20 @@ namespace SichtschutzVersion2 {
 			if (Screen.AllScreens.Length == 2) {
 				if (Location == Screen.AllScreens[1].Bounds.Location) {
 					//Tastenatwort für den zweiten (weiße) Monitor
-					if (Convert.ToInt32(e.KeyValue) == (int) Keys.X && !globale_variablen.autostart && Screen.AllScreens.Length == 2 && tonaus) {
+					if (e.KeyCode == Keys.X && !globale_variablen.autostart && Screen.AllScreens.Length == 2 && tonaus) {
 						AudioMixerHelper.MuteAndUnmute();
 					}
 				} else {
 					if (FStart == FStopp && stop) {
 						var convert = new konvert();
-						if (Convert.ToInt32(e.KeyValue) == convert.string2fbuttonint(FStopp)) {
+						if (e.KeyValue == convert.string2fbuttonint(FStopp)) {
 							unsichtbar();
 							stop = false;
 						}
 					}
 
 					// X quits unless autostart is set, and saves a new screenshot first.
-					if (Convert.ToInt32(e.KeyValue) == (int) Keys.X && !globale_variablen.autostart) {
+					if (e.KeyCode == Keys.X && !globale_variablen.autostart) {
 						if (globale_variablen.screenshot != null && neuer_screenshot) {
 							globale_variablen.screenshot_speichern();
 						}
@@ -383,7 +382,7 @@ namespace SichtschutzVersion2 {
 					// Tab first offers to keep a new screenshot as the cover: black, stretched,
 					// screenshot.bmp. It asks only once per screenshot whatever the answer, then
 					// asks whether to quit.
-					if (Convert.ToInt32(e.KeyValue) == (int) Keys.Tab) {
+					if (e.KeyCode == Keys.Tab) {
 						if (globale_variablen.screenshot != null && neuer_screenshot) {
 							if (sprache.femdsprache_aktiv) {
 								if (MessageBox.Show(sprache.sprachvariabel[34], sprache.sprachvariabel[35],
@@ -429,20 +428,20 @@ namespace SichtschutzVersion2 {
 			} else {
 				if (FStart == FStopp && stop) {
 					var convert = new konvert();
-					if (Convert.ToInt32(e.KeyValue) == convert.string2fbuttonint(FStopp)) {
+					if (e.KeyValue == convert.string2fbuttonint(FStopp)) {
 						unsichtbar();
 						stop = false;
 					}
 				}
 
-				if (Convert.ToInt32(e.KeyValue) == (int) Keys.X && !globale_variablen.autostart) {
+				if (e.KeyCode == Keys.X && !globale_variablen.autostart) {
 					if (globale_variablen.screenshot != null && neuer_screenshot) {
 						globale_variablen.screenshot_speichern();
 					}
 					globale_variablen.zweite_app = true;
 					Application.Exit();
 				}
-				if (Convert.ToInt32(e.KeyValue) == (int) Keys.Tab) {
+				if (e.KeyCode == Keys.Tab) {
 					if (globale_variablen.screenshot != null && neuer_screenshot) {
 						if (sprache.femdsprache_aktiv) {
 							if (MessageBox.Show(sprache.sprachvariabel[34], sprache.sprachvariabel[35],

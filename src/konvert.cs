@@ -1,14 +1,15 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace SichtschutzVersion2 {
 	/// <summary>
 	/// Turns the texts of config.ini back into values.
 	/// </summary>
 	public class konvert {
-		// The named keys in the order of the key combo boxes after F1, and their Windows key values.
+		// The named keys in the order of the key combo boxes after F1, and the keys they stand for.
 		private static readonly string[] tastennamen = { "LEERTASTE", "ENTER", "PAUSE", "PLUS", "MINUS", "MAL", "GETEILT", "RÜCKTASTE" };
-		private static readonly int[] tastenwerte = { 32, 13, 19, 107, 109, 106, 111, 8 };
+		private static readonly Keys[] tasten = { Keys.Space, Keys.Enter, Keys.Pause, Keys.Add, Keys.Subtract, Keys.Multiply, Keys.Divide, Keys.Back };
 
 		/// <summary>
 		/// Reads what Color.ToString wrote: "Color [Black]" or "Color [A=255, R=12, G=34, B=56]".
@@ -41,11 +42,11 @@ namespace SichtschutzVersion2 {
 		public int string2fbuttonint(string taste) {
 			int nummer;
 			if (taste.StartsWith("F") && int.TryParse(taste.Substring(1), out nummer)) {
-				return 111 + nummer;
+				return (int) Keys.F1 - 1 + nummer;
 			}
 			for (int i = 0; i < tastennamen.Length; i++) {
 				if (taste == tastennamen[i] || (sprache.femdsprache_aktiv && taste == sprache.sprachvariabel[41 + i])) {
-					return tastenwerte[i];
+					return (int) tasten[i];
 				}
 			}
 			return 0;
