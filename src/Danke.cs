@@ -34,9 +34,7 @@ namespace SichtschutzVersion2 {
 		private void transparenz_Tick(object sender, EventArgs e) {
 			// The upper bound of Next is exclusive, so opacity is 0.50 to 1.00 in 0.01 steps,
 			// changed every 500 ms.
-			double zufallszahl = zufall.Next(Convert.ToInt32(50), Convert.ToInt32(100 + 1));
-			zufallszahl = zufallszahl/100;
-			Opacity = zufallszahl;			
+			Opacity = zufall.Next(50, 100 + 1) / 100.0;
 		}
 
 		#endregion

@@ -309,7 +309,7 @@ namespace SichtschutzVersion2
                 if (DialogResult.OK == bild.ShowDialog())
                 {
                     //Textanzeige, des FilePfads angepasst
-                    lbl_bild_pfad.Text = bild.FileName.ToString();
+                    lbl_bild_pfad.Text = bild.FileName;
 
                     //File an Konfigvorschau übermitteln
                     

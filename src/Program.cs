@@ -17,7 +17,7 @@ namespace SichtschutzVersion2
             Mutex Application_Kontrolle = new Mutex(false, Application.ProductName + Application.CompanyName);
             // Zero timeout: if another process holds the named mutex, this copy shows the error
             // instead of waiting.
-            if (Application_Kontrolle.WaitOne(0, false) == true)
+            if (Application_Kontrolle.WaitOne(0, false))
             {
                 try
                 {
