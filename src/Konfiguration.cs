@@ -1,12 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using gma.System.Windows;
 using System.IO;
-using Microsoft.VisualBasic;
-using System.Windows;
 
 
 namespace SichtschutzVersion2
@@ -975,7 +972,7 @@ namespace SichtschutzVersion2
         private void Konfiguration_Load(object sender, EventArgs e)
         {
             //Globale Tastatur- und Mausereignisse abfangen
-            gma.System.Windows.UserActivityHook Aktivitäten = new gma.System.Windows.UserActivityHook();
+            UserActivityHook Aktivitäten = new UserActivityHook();
             // Only MyKeyUp reacts; the other three handlers are left empty.
             Aktivitäten.Start();
             Aktivitäten.OnMouseActivity += new MouseEventHandler(MouseMoved);
