@@ -392,8 +392,8 @@ namespace SichtschutzVersion2
             //Falls noch keine Farbe gewählt ist, Schwartz nehmen!
             if (lbl_farbe.Text == "")
             {
-                // Uses the same text that Color.ToString gives at 332, so saved colour strings
-                // stay in one form.
+                // Uses the same text that Color.ToString gives in btn_farbe_waehlen_Click, so saved
+                // colour strings stay in one form.
                 lbl_farbe.Text = "Color [Black]";
                 pb_vorschau.BackColor = Color.Black;
             }
@@ -841,8 +841,8 @@ namespace SichtschutzVersion2
                 try
                 {
                     // Set before Checked changes so that cb_auto_logoff_CheckedChanged returns
-                    // without its message box. It is reset at 784 on both the success and the
-                    // failure path.
+                    // without its message box. It is reset after the catch, on both the success
+                    // and the failure path.
                     programmstart = true;
                     cb_auto_logoff.Checked = konvert.string2bool(configINI.ReadLine().ToString());
                     

@@ -534,12 +534,10 @@ namespace SichtschutzVersion2 {
 			sekunde.Stop();
 		}
 
-		#region vielleicht eingefügt
 		private Bitmap cropImage(Bitmap b, Rectangle cropArea) {
 			// Bitmap.Clone throws OutOfMemoryException when cropArea lies outside the bitmap.
 			return b.Clone(cropArea, b.PixelFormat);
 		}
-		#endregion
 		#endregion
 		
 	}
